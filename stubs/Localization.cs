@@ -1,5 +1,6 @@
 // Stands in for Volo.Abp.Localization (not served here): resources, their options and module, and a
 // localizer that reads each resource's { culture, texts } JSON files from the virtual file sets.
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
@@ -57,7 +58,11 @@ public class AbpLocalizationModule : AbpModule
 public class AbpStringLocalizerFactory(IOptions<AbpLocalizationOptions> localization, IOptions<AbpVirtualFileSystemOptions> fileSystem)
     : IStringLocalizerFactory
 {
-    public IStringLocalizer Create(Type resourceSource)
+    private readonly ConcurrentDictionary<Type, IStringLocalizer> _localizers = new();
+
+    public IStringLocalizer Create(Type resourceSource) => _localizers.GetOrAdd(resourceSource, Read);
+
+    private IStringLocalizer Read(Type resourceSource)
     {
         var resource = localization.Value.Resources[resourceSource];
         var texts = new Dictionary<(string Culture, string Name), string>();
